@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Empty component: adding it to an object changes nothing.
+/// </summary>
+[Serializable]
+public class Fantastic : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}
