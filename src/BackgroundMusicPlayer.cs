@@ -30,7 +30,7 @@ public class BackgroundMusicPlayer : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(typeof(Application), "audio"), "Play", new object[]{IsPlayMusic}, typeof(MonoBehaviour));
+		GetComponent<AudioSource>().Play();
 	}
 
 	public virtual void Main()
