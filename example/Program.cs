@@ -18,7 +18,10 @@ public static class Program
 			var value = word.Substring(word.IndexOf(':') + 1);
 			if (type != null && type.IsSubclassOf(typeof(MonoBehaviour)))
 			{
-				script = (MonoBehaviour)NewGameObject().AddComponent(type);
+				var gameObject = new GameObject();
+				gameObject.AddComponent(typeof(AudioSource));
+				gameObject.AddComponent(typeof(Renderer));
+				script = (MonoBehaviour)gameObject.AddComponent(type);
 			}
 			else if (word.StartsWith("key:"))
 			{
@@ -48,14 +51,6 @@ public static class Program
 				Send(script, word);
 			}
 		}
-	}
-
-	static GameObject NewGameObject()
-	{
-		var gameObject = new GameObject();
-		gameObject.AddComponent(typeof(AudioSource));
-		gameObject.AddComponent(typeof(Renderer));
-		return gameObject;
 	}
 
 	static void SetField(MonoBehaviour script, string name, string text)
