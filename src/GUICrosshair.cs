@@ -18,8 +18,7 @@ public class GUICrosshair : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		var flag = true;
-		if (OriginalOn == flag)
+		if (OriginalOn)
 		{
 			GUI.DrawTexture(position, crosshairTexture);
 		}
