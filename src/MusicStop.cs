@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable][RequireComponent(typeof(AudioSource))]
 public class MusicStop : MonoBehaviour

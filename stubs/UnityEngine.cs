@@ -280,10 +280,3 @@ namespace UnityEngine
 		}
 	}
 }
-
-namespace UnityScript.Lang
-{
-	public class UnityRuntimeServices
-	{
-	}
-}
